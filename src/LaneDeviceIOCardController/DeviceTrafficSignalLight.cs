@@ -1,0 +1,59 @@
+using System;
+using IOCardDriver;
+using ESCPOSControllDriver;
+namespace LaneDeviceIOCardController
+{
+    class DeviceTrafficSignalLight
+    {
+        int PortTrafficSignalLightAdd;
+        int BitTrafficSignalLightAdd;
+        int StatusPortTrafficSignalLightAdd;
+        int StatusBitTrafficSignalLightAdd;
+        LaneDeviceController Ldc;
+        public DeviceTrafficSignalLight(LaneDeviceController LDC, int PortTrafficSignalAdd, int BitTrafficSignalAdd, int StatusPortTrafficSignalAdd, int StatusBitTrafficSignalAdd)
+        {
+            Ldc = LDC;
+            PortTrafficSignalLightAdd = PortTrafficSignalAdd;
+            BitTrafficSignalLightAdd = BitTrafficSignalAdd;
+            StatusPortTrafficSignalLightAdd = StatusPortTrafficSignalAdd;
+            StatusBitTrafficSignalLightAdd = StatusBitTrafficSignalAdd;
+        }
+        public void TrafficSignalOn()
+        {
+            try
+            {
+                Ldc.WriteCoil(5, 0, 1);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+
+        }
+        public void TrafficSignalOff()
+        {
+            try
+            {
+                Ldc.WriteCoil(5, 0, 0);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+        public int GetTrafficSignalStatus()
+        {
+            try
+            {
+                int status;
+                status = Ldc.ReadCoil(StatusPortTrafficSignalLightAdd, StatusBitTrafficSignalLightAdd);
+                return status;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+    }
+}

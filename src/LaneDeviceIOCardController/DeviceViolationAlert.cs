@@ -1,0 +1,59 @@
+using System;
+using IOCardDriver;
+using ESCPOSControllDriver;
+namespace LaneDeviceIOCardController
+{
+    class DeviceViolationAlert
+    {
+        private int AlertPortViolationAdd;
+        private int AlertBitViolationAdd;
+        private int AlertPortStatusAdd;
+        private int AlertBitStatusViolationAdd;
+
+        private LaneDeviceController lDc;
+
+        public DeviceViolationAlert(LaneDeviceController LDC,int AlertViolationPortAddress, int AlertViolationBitAddress, int AlertStatusPortViolationAddress, int AlertStatusBitViolationAddress)
+        {
+            lDc = LDC;
+            AlertPortViolationAdd = AlertViolationPortAddress;
+            AlertBitViolationAdd = AlertViolationBitAddress;
+            AlertPortStatusAdd = AlertStatusPortViolationAddress;
+            AlertBitStatusViolationAdd = AlertStatusBitViolationAddress;
+        }
+        public void LaneViolationAlarmOn()
+        {
+            try
+            {
+                lDc.WriteCoil(5, 2, 1);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+        public void LaneViolationAlarmOff()
+        {
+            try
+            {
+                lDc.WriteCoil(5, 2, 0);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+        public int LaneViolationAlarmStatus()
+        {
+            try
+            {
+                int status;
+                status = lDc.ReadCoil(0, 6);
+                return status;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+    }
+}

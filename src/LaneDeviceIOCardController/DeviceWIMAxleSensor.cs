@@ -1,0 +1,31 @@
+using System;
+using IOCardDriver;
+using ESCPOSControllDriver;
+namespace LaneDeviceIOCardController
+{
+    public class DeviceWIMAxleSensor
+    {
+        private int PortAxleSensorAdd;
+        private int BitAxleSensorAdd;
+        LaneDeviceController lDc;
+        public DeviceWIMAxleSensor(LaneDeviceController LDC,int AxleSensorPortAdd, int AxleSensorBitAdd)
+        {
+            lDc = LDC;
+            PortAxleSensorAdd = AxleSensorPortAdd;
+            BitAxleSensorAdd = AxleSensorBitAdd;
+        }
+        public int GetStatus()
+        {
+            try
+            {
+                int status;
+                status = lDc.ReadCoil(PortAxleSensorAdd, BitAxleSensorAdd);
+                return status;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+    }
+}

@@ -1,0 +1,51 @@
+/*
+ * Turns a string path into an Avalonia bitmap for bindings whose target type is exactly IBitmap.
+ * Plain paths load from disk and other URIs load through the asset loader. Converting back always
+ * throws.
+ */
+using System;
+using System.Globalization;
+using Avalonia;
+using Avalonia.Data.Converters;
+using Avalonia.Media;
+using Avalonia.Media.Imaging;
+using Avalonia.Platform;
+
+namespace Utility.Assets
+{
+    public class BitmapValueConverter : IValueConverter
+    {
+        /// <summary>
+        /// A shared instance for use from markup; the converter holds no state.
+        /// </summary>
+        public static BitmapValueConverter Instance = new BitmapValueConverter();
+
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            if (value is string path && targetType == typeof(IBitmap))
+            {
+                var uri = new Uri(path, UriKind.RelativeOrAbsolute);
+
+                // A relative path such as Assets/a.png is not an absolute URI, so it counts as a
+                // file and loads from disk. Only absolute URIs with a scheme other than file go to
+                // the asset loader.
+                if ((uri.IsAbsoluteUri ? uri.Scheme : "file") == "file")
+                {
+                    return new Bitmap(path);
+                }
+
+                var assets = AvaloniaLocator.Current.GetService<IAssetLoader>();
+
+                return new Bitmap(assets.Open(uri, null));
+            }
+
+            // Any value that is not a string ends here. So does any target type other than
+            // IBitmap, including Bitmap itself.
+            throw new NotSupportedException();
+        }
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            throw new NotSupportedException();
+        }
+    }
+}
