@@ -4,7 +4,7 @@ using System.Text;
 using System.Xml;
 using Rallelor.TollExpert.Library.Classes.BDaq48;
 
-namespace Advantech48
+namespace ESCPOSControllDriver.Advantech48
 {
     public sealed class Advantech48 : LaneDeviceIOCardController.LaneDeviceController
     {

@@ -4,7 +4,7 @@
  */
 using Rallelor.TollExpert.Library.Classes.BDaq48;
 
-namespace Advantech48
+namespace ESCPOSControllDriver.Advantech48
 {
     public struct ConfigParameter
     {

@@ -1,10 +1,8 @@
-using IOCardDriver;
 using ESCPOSControllDriver;
 using System;
 using System.Text.RegularExpressions;
 using System.IO;
 using System.Reflection;
-using DeviceServiceController;
 namespace LaneDeviceIOCardController
 {
     public class DeviceServiceController : DeviceIController
@@ -227,8 +225,8 @@ namespace LaneDeviceIOCardController
             ViolationAlert = new DeviceViolationAlert(lDc, PortViolationAlertAdd, StatusBitViolationAlertAdd, StatusPortViolationAlertAdd, StatusBitViolationAlertAdd);
             panicAlarm = new DevicePanicAlert(lDc, PortPanicAdd, StatusBitPanicAlertAdd, StatusPortPanicAlertAdd, StatusBitPanicAlertAdd);
             AVCPower = new DevcieAVCPower(lDc, PowerPortAVCAdd, PowerBitAVCAdd);
-            WIMVehicleSeperator1 = new DeviceWIMVehicleSeperator(lDc, PortWIMAS1Add, BitWIMAS1Add);
-            WIMVehicleSeperator2 = new DeviceWIMVehicleSeperator(lDc, PortWIMAS2Add, BitWIMAS2Add);
+            WIMVehicleSeperator1 = new DeviceWIMVehicleSeperator(lDc, PortWIMVS1Add, BitWIMVS1Add);
+            WIMVehicleSeperator2 = new DeviceWIMVehicleSeperator(lDc, PortWIMVS2Add, BitWIMVS2Add);
             WIMVehicleSeperator3 = new DeviceWIMVehicleSeperator(lDc, PortWIMVS3Add, BitWIMVS3Add);
             WIMAxleSensor1 = new DeviceWIMAxleSensor(lDc, PortWIMAS1Add, BitWIMAS1Add);
             WIMAxleSensor2 = new DeviceWIMAxleSensor(lDc, PortWIMAS2Add, BitWIMAS2Add);
@@ -309,7 +307,7 @@ namespace LaneDeviceIOCardController
 
             try
             {
-                return 0;
+                return Devicetls.GetTrafficSignalStatus();
 
             }
             catch
@@ -365,7 +363,7 @@ namespace LaneDeviceIOCardController
         {
             try
             {
-                return DeviceIRBarrierSafty.GetStatus();
+                return Deviceohls.LaneDeviceOHLSStatus();
 
             }
             catch

@@ -1,5 +1,4 @@
 using System;
-using IOCardDriver;
 using ESCPOSControllDriver;
 namespace LaneDeviceIOCardController
 {

@@ -1,6 +1,6 @@
 /*
- * Turns a string path into an Avalonia bitmap for bindings whose target type is exactly IBitmap.
- * Plain paths load from disk and other URIs load through the asset loader. Converting back always
+ * Turns a string path into an Avalonia bitmap for bindings whose target type is exactly IImage.
+ * Plain paths load from disk and other URIs open through AssetLoader. Converting back always
  * throws.
  */
 using System;
@@ -22,7 +22,7 @@ namespace Utility.Assets
 
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            if (value is string path && targetType == typeof(IBitmap))
+            if (value is string path && targetType == typeof(IImage))
             {
                 var uri = new Uri(path, UriKind.RelativeOrAbsolute);
 
@@ -34,13 +34,11 @@ namespace Utility.Assets
                     return new Bitmap(path);
                 }
 
-                var assets = AvaloniaLocator.Current.GetService<IAssetLoader>();
-
-                return new Bitmap(assets.Open(uri, null));
+                return new Bitmap(AssetLoader.Open(uri));
             }
 
             // Any value that is not a string ends here. So does any target type other than
-            // IBitmap, including Bitmap itself.
+            // IImage, including Bitmap itself.
             throw new NotSupportedException();
         }
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

@@ -220,19 +220,19 @@ namespace Utility.ViewModels
             switch (parm)
             {
                 case "Hardware":
-                    HardwareTab = (SolidColorBrush)new BrushConverter().ConvertFrom("#0d73c6");
-                    HardwareTabColor = (SolidColorBrush)new BrushConverter().ConvertFrom("#b4d9f7");
-                    DatabaseTab = (SolidColorBrush)new BrushConverter().ConvertFrom("#298bdb");
-                    DatabaseTabColor = (SolidColorBrush)new BrushConverter().ConvertFrom("#1575c4");
+                    HardwareTab = SolidColorBrush.Parse("#0d73c6");
+                    HardwareTabColor = SolidColorBrush.Parse("#b4d9f7");
+                    DatabaseTab = SolidColorBrush.Parse("#298bdb");
+                    DatabaseTabColor = SolidColorBrush.Parse("#1575c4");
                     IsHardwareTab = true;
                     IsDatabaseTab = false;
                     break;
 
                 case "Database":
-                    DatabaseTab = (SolidColorBrush)new BrushConverter().ConvertFrom("#0d73c6");
-                    DatabaseTabColor = (SolidColorBrush)new BrushConverter().ConvertFrom("#b4d9f7");
-                    HardwareTab = (SolidColorBrush)new BrushConverter().ConvertFrom("#298bdb");
-                    HardwareTabColor = (SolidColorBrush)new BrushConverter().ConvertFrom("#1575c4");
+                    DatabaseTab = SolidColorBrush.Parse("#0d73c6");
+                    DatabaseTabColor = SolidColorBrush.Parse("#b4d9f7");
+                    HardwareTab = SolidColorBrush.Parse("#298bdb");
+                    HardwareTabColor = SolidColorBrush.Parse("#1575c4");
                     IsHardwareTab = false;
                     IsDatabaseTab = true;
                     break;
@@ -330,6 +330,15 @@ namespace Utility.ViewModels
                             IOStatus.Violation = Brushes.Red;
                         }
                         break;
+                }
+
+                // The network card gets the new colours at once, before the input poll reads them back.
+                if (ioCardType == 2)
+                {
+                    Dio.Write(2, 0, IOStatus.OHLS == Brushes.Green);
+                    Dio.Write(2, 1, IOStatus.Traffic == Brushes.Green);
+                    Dio.Write(2, 2, IOStatus.Barrier == Brushes.Green);
+                    Dio.Write(2, 3, IOStatus.Violation == Brushes.Green);
                 }
             }
             catch (System.Exception)
@@ -857,7 +866,7 @@ namespace Utility.ViewModels
             }
             catch (System.Exception ex)
             {
-                global::Utility.Views.MessageBox.Show(win, ex.Message, "Utility", global::Utility.Views.MessageBox.MessageBoxButtons.Ok);
+                global::Utility.Views.MessageBox.Show(wind, ex.Message, "Utility", global::Utility.Views.MessageBox.MessageBoxButtons.Ok);
             }
         }
 
