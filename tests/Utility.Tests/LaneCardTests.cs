@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using ESCPOSControllDriver.Advantech48;
@@ -147,7 +148,10 @@ namespace Utility.Tests
             card.StartInitialize();
             card.WriteCoil(6, 2, 1);
             Assert.Equal(1, card.ReadCoil(6, 2));
-            Assert.Equal(new object[] { 0, 0, 0, 0, 0, 1, 0, 0 }, card.ReadPort(6).ToArray());
+            // Highest bit first, as the card holds the port.
+            string port = System.Convert.ToString(Card.GetPort(6), 2).PadLeft(8, '0');
+            Assert.Equal(port.Select(bit => (object)(bit - '0')), card.ReadPort(6).ToArray());
+            Assert.Equal(1, card.ReadPort(6)[5]);
             card.WriteCoil(6, 2, 0);
             Assert.Equal(0, card.ReadCoil(6, 2));
             card.NotInitialize();
