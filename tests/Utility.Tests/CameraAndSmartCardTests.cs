@@ -17,8 +17,9 @@ namespace Utility.Tests
             utility.Click_Camera();
             Thread.Sleep(1000);
 
-            var camera = (Thread)typeof(MainWindowViewModel).GetField("threadCamera", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(utility);
-            Assert.True(camera.IsAlive);
+            var field = BindingFlags.NonPublic | BindingFlags.Instance;
+            Assert.True((bool)typeof(MainWindowViewModel).GetField("isCameraInitialized", field).GetValue(utility));
+            Assert.True(((Thread)typeof(MainWindowViewModel).GetField("threadCamera", field).GetValue(utility)).IsAlive);
             Assert.Null(utility.CameraImage);
         }
 

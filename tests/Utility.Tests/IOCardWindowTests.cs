@@ -71,11 +71,11 @@ namespace Utility.Tests
             {
                 Dio.Write(1, 0, true);
                 Dio.Write(1, 7, true);
-                Assert.True(Eventually(() => utility.IOStatus.IR == Brushes.Green && utility.IOStatus.H4 == Brushes.Green, 300));
+                Assert.True(Eventually(() => utility.IOStatus.IR == Brushes.Green && utility.IOStatus.H4 == Brushes.Green));
                 Assert.Same(Brushes.Red, utility.IOStatus.Entry);
                 Dio.Write(1, 0, false);
                 Dio.Write(1, 7, false);
-                Assert.True(Eventually(() => utility.IOStatus.IR == Brushes.Red && utility.IOStatus.H4 == Brushes.Red, 300));
+                Assert.True(Eventually(() => utility.IOStatus.IR == Brushes.Red && utility.IOStatus.H4 == Brushes.Red));
             }
             finally
             {
