@@ -70,7 +70,7 @@ namespace ESCPOSControllDriver.Advantech48
 
             m_description = new char[50];
             m_deviceCount = 0;
-            m_deviceParameter = new ConfigParameter();
+            m_deviceParameter = new ConfigParameter { deviceHandle = m_deviceParameter.deviceHandle };
             OKFirstPress = false;
             ret = ErrorCode.Success;
 
@@ -112,6 +112,10 @@ namespace ESCPOSControllDriver.Advantech48
 
                     OKFirstPress = true;
                 }
+                else
+                {
+                    throw new Exception("Device " + m_deviceParameter.deviceNumber + " did not open: error 0x" + ((uint)ret).ToString("X8"));
+                }
 
                 string codeBase = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().CodeBase);
                 System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(@"(?<!fil)[A-Za-z]:\\+[\S\s]*?(?=\\+gfdgfdgfdgfd)");
@@ -127,7 +131,7 @@ namespace ESCPOSControllDriver.Advantech48
             if (activeDevice)
                 InitializeBits();
 
-            m_deviceParameter.refresh = true;
+            m_deviceParameter.refresh = activeDevice;
 
             if (m_deviceParameter.refresh)// if there is device
             {
@@ -137,9 +141,10 @@ namespace ESCPOSControllDriver.Advantech48
                 int len = mydevice.Property.GetLength(PropertyId.CFG_Description);
                 len = len / 2;
                 char[] tmper = new char[len];
+                m_description = new char[Math.Max(len, 1)];
                 ret = mydevice.Property.Get(PropertyId.CFG_Description, len, m_description);
                 BioFailed(ret);
-                m_description[len - 1] = ')';
+                m_description[m_description.Length - 1] = ')';
                 StringBuilder sb = new StringBuilder();
                 System.String strDescrip;
                 sb.Append(m_description);
@@ -195,11 +200,11 @@ namespace ESCPOSControllDriver.Advantech48
                                 && deviceHanldle.GetModule(0, out deviceMio) == ErrorCode.Success)
                         {
                             int portCount;
-                            deviceMio.Property.Get(PropertyId.CFG_FeaturePortsCount, out portCount);
+                            ret = deviceMio.Property.Get(PropertyId.CFG_FeaturePortsCount, out portCount);
                             if (!BioFailed(ret))
                             {
                                 byte[] portType = new byte[portCount];
-                                deviceMio.Property.Get(PropertyId.CFG_FeaturePortsType, portCount, portType);
+                                ret = deviceMio.Property.Get(PropertyId.CFG_FeaturePortsType, portCount, portType);
                                 if (!BioFailed(ret))
                                 {
                                     for (int i = 0; i < portCount; ++i)
@@ -230,6 +235,8 @@ namespace ESCPOSControllDriver.Advantech48
             }
             finally
             {
+                if (deviceHanldle != null)
+                    deviceHanldle.Close();
                 deviceHanldle = null;
                 deviceMio = null;
                 deviceDescription = null;
@@ -292,6 +299,11 @@ namespace ESCPOSControllDriver.Advantech48
         {
             try
             {
+                // Start from the port's present bits, so that no other port's bits are written to it.
+                Byte Present;
+                mydio.DoRead(PortAddress, out Present);
+                for (int bit = 0; bit < 8; bit++)
+                    bits[bit] = (Present >> bit) & 1;
                 bits[BitAddress] = Value;
                 Byte Output = Convert.ToByte(ConvertToDecimal());
 

@@ -21,7 +21,7 @@ namespace LaneDeviceIOCardController
 
             try
             {
-                return Ldc.ReadCoil(0, 1);
+                return Ldc.ReadCoil(ExitloopPortAddress, ExitloopBitAddress);
 
             }
             catch (Exception e)

@@ -19,15 +19,16 @@ namespace LaneDeviceIOCardController
             BitStatusAdd = StatusBitAddress;
         }
 
+        // The gate's up output is the bit after the configured one, its down output the next.
         public void DeviceGateUp()
         {
 
             try
             {
-                Ldc.WriteCoil(5, 4, 0);
+                Ldc.WriteCoil(PortGateAdd, BitGateAdd + 2, 0);
                 System.Threading.Thread.Sleep(200);
                 
-                Ldc.WriteCoil(5, 3, 1);
+                Ldc.WriteCoil(PortGateAdd, BitGateAdd + 1, 1);
 
 
             }
@@ -42,11 +43,11 @@ namespace LaneDeviceIOCardController
 
             try
             {
-                Ldc.WriteCoil(5, 3, 0);
+                Ldc.WriteCoil(PortGateAdd, BitGateAdd + 1, 0);
                 System.Threading.Thread.Sleep(250);
-                Ldc.WriteCoil(5, 4, 1);
+                Ldc.WriteCoil(PortGateAdd, BitGateAdd + 2, 1);
                 System.Threading.Thread.Sleep(350);
-                Ldc.WriteCoil(5, 4, 0);
+                Ldc.WriteCoil(PortGateAdd, BitGateAdd + 2, 0);
 
             }
             catch (Exception e)

@@ -11,7 +11,7 @@ namespace LaneDeviceIOCardController
         {
             Ldc = LDC;
             PortIRSafetyAddress = PortIRSafetyAdd;
-            PortIRSafetyAddress = BitIRSafetyAdd;
+            BitIRafetyAddress = BitIRSafetyAdd;
         }
 
         //Added on 03 Jan 2013

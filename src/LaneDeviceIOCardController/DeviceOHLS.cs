@@ -26,7 +26,7 @@ namespace LaneDeviceIOCardController
 
             try
             {
-                Ldc.WriteCoil(5, 1, 1);
+                Ldc.WriteCoil(PortoHLSAdd, BitoHLSAdd, 1);
             }
             catch (Exception e)
             {
@@ -39,7 +39,7 @@ namespace LaneDeviceIOCardController
 
             try
             {
-                Ldc.WriteCoil(5, 1, 0);
+                Ldc.WriteCoil(PortoHLSAdd, BitoHLSAdd, 0);
             }
             catch (Exception e)
             {

@@ -730,7 +730,8 @@ namespace LaneDeviceIOCardController
         }
         public void UnInitialize()
         {
-            lDc.NotInitialize();
+            if (lDc != null)
+                lDc.NotInitialize();
         }
 
         static int lastEntryLoopStatus = 0;
@@ -1303,9 +1304,9 @@ namespace LaneDeviceIOCardController
                 {
                     Directory.CreateDirectory(DriveName + ":\\TollXpert\\Log");
                 }
-                if (!Directory.Exists(DriveName + ":\\TollXpert\\Log\\IOService"))
+                if (!Directory.Exists(DriveName + ":\\TollXpert\\Log\\TollXpertIOCardService"))
                 {
-                    Directory.CreateDirectory(DriveName + ":\\TollXpert\\Log\\IOService");
+                    Directory.CreateDirectory(DriveName + ":\\TollXpert\\Log\\TollXpertIOCardService");
                 }
             }
             catch (Exception)

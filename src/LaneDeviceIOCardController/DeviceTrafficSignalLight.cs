@@ -21,7 +21,7 @@ namespace LaneDeviceIOCardController
         {
             try
             {
-                Ldc.WriteCoil(5, 0, 1);
+                Ldc.WriteCoil(PortTrafficSignalLightAdd, BitTrafficSignalLightAdd, 1);
             }
             catch (Exception ex)
             {
@@ -33,7 +33,7 @@ namespace LaneDeviceIOCardController
         {
             try
             {
-                Ldc.WriteCoil(5, 0, 0);
+                Ldc.WriteCoil(PortTrafficSignalLightAdd, BitTrafficSignalLightAdd, 0);
             }
             catch (Exception ex)
             {

@@ -23,7 +23,7 @@ namespace LaneDeviceIOCardController
         {
             try
             {
-                lDc.WriteCoil(5, 2, 1);
+                lDc.WriteCoil(AlertPortViolationAdd, AlertBitViolationAdd, 1);
             }
             catch (Exception ex)
             {
@@ -34,7 +34,7 @@ namespace LaneDeviceIOCardController
         {
             try
             {
-                lDc.WriteCoil(5, 2, 0);
+                lDc.WriteCoil(AlertPortViolationAdd, AlertBitViolationAdd, 0);
             }
             catch (Exception ex)
             {
@@ -46,7 +46,7 @@ namespace LaneDeviceIOCardController
             try
             {
                 int status;
-                status = lDc.ReadCoil(0, 6);
+                status = lDc.ReadCoil(AlertPortStatusAdd, AlertBitStatusViolationAdd);
                 return status;
             }
             catch (Exception ex)

@@ -28,6 +28,25 @@ namespace Utility.Tests
         }
 
         [Fact]
+        public void AnotherPortGetsTheNextText()
+        {
+            using var first = new PseudoTerminal();
+            using var second = new PseudoTerminal();
+            var utility = new MainWindowViewModel();
+            utility.Ufd.SelectedType = "Other";
+            utility.Ufd.Baudrate = "9600";
+            utility.Ufd.SelectedPort = first.SlavePath;
+            utility.Ufd.Text = "one";
+            utility.Click_Ufd();
+            utility.Ufd.SelectedPort = second.SlavePath;
+            utility.Ufd.Text = "two";
+            utility.Click_Ufd();
+
+            Assert.Equal("one\r\n", first.Read(10));
+            Assert.Equal("two\r\n", second.Read(5));
+        }
+
+        [Fact]
         public void EmptyBaudRateSendsNothing()
         {
             using var display = new PseudoTerminal();

@@ -91,7 +91,7 @@ namespace Utility.Tests
             utility.InitializeIOcard(2, Ip, Port, false);
             Assert.NotEqual(1, Dio.ReadAll().errorCode);
 
-            Assert.Equal("Ok", utility.InitializeIOcard(2, "no address", Port));
+            Assert.Equal("Invalid IP address: no address", utility.InitializeIOcard(2, "no address", Port));
             utility.IOCardOutputSignal("OHLS");
             Assert.NotEqual(1, Dio.Write(1, 0, true).errorCode);
             Thread.Sleep(300);
@@ -133,7 +133,7 @@ namespace Utility.Tests
             try
             {
                 Assert.True(Eventually(() => utility.IOStatus.Traffic == Brushes.Green, 3000));
-                Assert.True(Card.Bit(5, 0));
+                Assert.True(Card.Bit(4, 1));
                 Assert.True(Eventually(() => utility.IOStatus.Violation == Brushes.Green, 5000));
             }
             finally
@@ -142,7 +142,7 @@ namespace Utility.Tests
                 utility.InitializeIOcard(0, null, 0);
             }
             Assert.False(utility.IOStatus.IOAutomaticMode);
-            Assert.True(Card.Bit(5, 2));
+            Assert.True(Card.Bit(4, 3));
         }
     }
 }

@@ -34,23 +34,28 @@ namespace Utility.Tests
         }
 
         [Fact]
-        public void OutputsSwitchTheirBits()
+        public void OutputsSwitchTheirConfiguredBitsAndReadThemBack()
         {
             DeviceIController lane = new DeviceServiceController();
-            var outputs = new (Action on, Action off, int port, int bit)[]
+            Card.SetPort(4, 0);
+            Card.SetPort(5, 0);
+            var outputs = new (Action on, Action off, Func<int> status, int port, int bit)[]
             {
-                (lane.LaneDeviceTrafficSignalOn, lane.LaneDeviceTrafficSignalOff, 5, 0),
-                (lane.LaneDeviceOHLSOn, lane.LaneDeviceOHLSOff, 5, 1),
-                (lane.LaneViolationAlarmOn, lane.LaneViolationAlarmOff, 5, 2),
-                (lane.LaneReverseeOn, lane.LaneReverseOff, 4, 4),
+                (lane.LaneDeviceTrafficSignalOn, lane.LaneDeviceTrafficSignalOff, lane.LaneDeviceTrafficSignalLightStatus, 4, 1),
+                (lane.LaneDeviceOHLSOn, lane.LaneDeviceOHLSOff, lane.LaneDeviceOHLSStatus, 4, 0),
+                (lane.LaneViolationAlarmOn, lane.LaneViolationAlarmOff, lane.LaneViolationAlarmStatus, 4, 3),
+                (lane.LaneReverseeOn, lane.LaneReverseOff, null, 4, 4),
             };
             foreach (var output in outputs)
             {
                 output.on();
-                Assert.True(Card.Bit(output.port, output.bit));
+                Assert.Equal(1 << output.bit, Card.GetPort(output.port));
+                Assert.Equal(1, output.status?.Invoke() ?? 1);
                 output.off();
-                Assert.False(Card.Bit(output.port, output.bit));
+                Assert.Equal(0, Card.GetPort(output.port));
+                Assert.Equal(0, output.status?.Invoke() ?? 0);
             }
+            Assert.Equal(0, Card.GetPort(5));
         }
 
         [Fact]
@@ -66,6 +71,9 @@ namespace Utility.Tests
 
             Card.SetPort(0, 0x20);
             Assert.Equal(1, lane.LaneDeviceIRBarrierSaftyStatus());
+            Assert.Equal(0, lane.LaneDeviceEntryLoopStatus());
+            Card.SetPort(2, 1 << 1);
+            Assert.Equal(1, lane.LaneDeviceEntryLoopStatus());
 
             Card.SetPort(5, 1 << 3);
             Assert.Equal(1, lane.GetWimVS1());
@@ -106,7 +114,10 @@ namespace Utility.Tests
         [Fact]
         public void SensorChangesAreLoggedWhenWriteLogIsOn()
         {
-            string log = CommonClass.DriveName + ":\\TollXpert\\Log\\TollXpertIOCardService\\AdvantechLog_" + DateTime.Now.ToString("dd_MM_yyyy") + ".txt";
+            string folder = CommonClass.DriveName + ":\\TollXpert\\Log\\TollXpertIOCardService";
+            string log = folder + "\\AdvantechLog_" + DateTime.Now.ToString("dd_MM_yyyy") + ".txt";
+            if (Directory.Exists(folder))
+                Directory.Delete(folder);
             var lane = new DeviceServiceController();
             CommonClass.WriteLog = "1";
             try
@@ -124,6 +135,8 @@ namespace Utility.Tests
             {
                 CommonClass.WriteLog = "0";
             }
+            // The log's own folder is made.
+            Assert.True(Directory.Exists(folder));
             string[] entries = File.ReadAllLines(log);
             Assert.Equal(2, Array.FindAll(entries, line => line.Contains("   |   H1   |   ")).Length);
             Assert.Matches(@"H1   \|   Active   \|   Active Count = \d+", File.ReadAllText(log));
@@ -152,6 +165,11 @@ namespace Utility.Tests
             string port = System.Convert.ToString(Card.GetPort(6), 2).PadLeft(8, '0');
             Assert.Equal(port.Select(bit => (object)(bit - '0')), card.ReadPort(6).ToArray());
             Assert.Equal(1, card.ReadPort(6)[5]);
+            // A bit written on another port leaves the bits of both ports as they were.
+            Card.SetPort(7, 0x80);
+            card.WriteCoil(7, 0, 1);
+            Assert.Equal(0x81, Card.GetPort(7));
+            Assert.Equal(1 << 2, Card.GetPort(6));
             card.WriteCoil(6, 2, 0);
             Assert.Equal(0, card.ReadCoil(6, 2));
             card.NotInitialize();
@@ -186,6 +204,7 @@ namespace Utility.Tests
                 Assert.Equal(0, lane.GetH1Status());
                 Assert.Equal(1, lane.GetWimAS1());
                 Assert.Equal(1, lane.GetAVCPowerStatus());
+                Assert.Equal("error: Device 7 did not open: error 0xE0000004", File.ReadAllLines("test.txt")[^1]);
             }
             finally
             {

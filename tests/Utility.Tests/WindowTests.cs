@@ -76,9 +76,11 @@ namespace Utility.Tests
             var culture = CultureInfo.InvariantCulture;
             var fromFile = (Bitmap)BitmapValueConverter.Instance.Convert("Q.png", typeof(IImage), null, culture);
             var fromAsset = (Bitmap)BitmapValueConverter.Instance.Convert("avares://Utility/Assets/Q.png", typeof(IImage), null, culture);
+            var fromUri = (Bitmap)BitmapValueConverter.Instance.Convert(new Uri(System.IO.Path.GetFullPath("Q.png")).AbsoluteUri, typeof(IImage), null, culture);
             var fromPath = (Bitmap)new PathToBitmapConverter().Convert("Q.png", typeof(object), null, culture);
             Assert.Equal(new PixelSize(96, 96), fromFile.PixelSize);
             Assert.Equal(new PixelSize(96, 96), fromAsset.PixelSize);
+            Assert.Equal(new PixelSize(96, 96), fromUri.PixelSize);
             Assert.Equal(new PixelSize(96, 96), fromPath.PixelSize);
             Assert.Throws<NotSupportedException>(() => BitmapValueConverter.Instance.Convert("Q.png", typeof(Bitmap), null, culture));
         }

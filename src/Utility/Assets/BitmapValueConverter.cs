@@ -31,7 +31,7 @@ namespace Utility.Assets
                 // the asset loader.
                 if ((uri.IsAbsoluteUri ? uri.Scheme : "file") == "file")
                 {
-                    return new Bitmap(path);
+                    return new Bitmap(uri.IsAbsoluteUri ? uri.LocalPath : path);
                 }
 
                 return new Bitmap(AssetLoader.Open(uri));

@@ -651,7 +651,8 @@ namespace Utility.ViewModels
                     IoCardAutoInput.IsBackground = true;
                     IoCardAutoInput.Start();
                 }
-                vl_Result = "Ok";
+                if (vl_Result == string.Empty)
+                    vl_Result = "Ok";
             }
             catch (System.Exception)
             {
@@ -667,8 +668,9 @@ namespace Utility.ViewModels
                 switch (Ufd.SelectedType)
                 {
                     case "RalleLor_Traffic":
-                        if (myPort == null || !myPort.IsOpen)
+                        if (myPort == null || !myPort.IsOpen || myPort.PortName != Ufd.SelectedPort.Trim() || myPort.BaudRate != Convert.ToInt32(Ufd.Baudrate))
                         {
+                            myPort?.Close();
                             myPort = new SerialPort(Ufd.SelectedPort.Trim(), Convert.ToInt32(Ufd.Baudrate), Parity.None, 8, StopBits.Two);
                             myPort.Open();
                         }
@@ -696,8 +698,9 @@ namespace Utility.ViewModels
                         break;
 
                     case "RalleLor_Normal":
-                        if (myPort == null || !myPort.IsOpen)
+                        if (myPort == null || !myPort.IsOpen || myPort.PortName != Ufd.SelectedPort.Trim() || myPort.BaudRate != Convert.ToInt32(Ufd.Baudrate))
                         {
+                            myPort?.Close();
                             myPort = new SerialPort(Ufd.SelectedPort.Trim(), Convert.ToInt32(Ufd.Baudrate), Parity.None, 8, StopBits.Two);
                             myPort.Open();
                         }
@@ -720,8 +723,9 @@ namespace Utility.ViewModels
                         break;
 
                     case "Other":
-                        if (myPort == null || !myPort.IsOpen)
+                        if (myPort == null || !myPort.IsOpen || myPort.PortName != Ufd.SelectedPort.Trim() || myPort.BaudRate != Convert.ToInt32(Ufd.Baudrate))
                         {
+                            myPort?.Close();
                             myPort = new SerialPort(Ufd.SelectedPort.Trim(), Convert.ToInt32(Ufd.Baudrate), Parity.None, 8, StopBits.Two);
                             myPort.Open();
                         }
@@ -882,8 +886,8 @@ namespace Utility.ViewModels
                 r.Y = 0;
                 r.X = 0;
 
-                System.Drawing.Font BFont = new System.Drawing.Font("Times New Roman", 12, System.Drawing.FontStyle.Bold);
-                System.Drawing.Font bFont = new System.Drawing.Font("Times New Roman", 10);
+                using System.Drawing.Font BFont = new System.Drawing.Font("Times New Roman", 12, System.Drawing.FontStyle.Bold);
+                using System.Drawing.Font bFont = new System.Drawing.Font("Times New Roman", 10);
                 int Y = 0;
 
                 if (Printer.Barcode.Equals(true))
@@ -891,11 +895,11 @@ namespace Utility.ViewModels
                     Y += 30;
                     string BTEXT = Printer.BarcodeText;
                     // Create a bitmap object to hold the barcode image
-                    System.Drawing.Bitmap barcodeMap = new System.Drawing.Bitmap(BTEXT.Length * 40, 80);
-                    System.Drawing.Font font = new System.Drawing.Font("CCode39", 11);
+                    using System.Drawing.Bitmap barcodeMap = new System.Drawing.Bitmap(BTEXT.Length * 40, 80);
+                    using System.Drawing.Font font = new System.Drawing.Font("CCode39", 11);
                     System.Drawing.PointF drawPoint = new System.Drawing.PointF(0, Y - 10);
-                    System.Drawing.SolidBrush blackBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
-                    System.Drawing.SolidBrush greyThickness = new System.Drawing.SolidBrush(System.Drawing.Color.White);
+                    using System.Drawing.SolidBrush blackBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
+                    using System.Drawing.SolidBrush greyThickness = new System.Drawing.SolidBrush(System.Drawing.Color.White);
                     args.Graphics.FillRectangle(greyThickness, 0, Y, 1000, 1000);
                     args.Graphics.DrawString("*" + BTEXT + "*", font, blackBrush, drawPoint);
                     Y += 20;
@@ -947,7 +951,7 @@ namespace Utility.ViewModels
 
             cameraLive = new VideoCapture();
 
-            string uriString = "rtsp://" + CameraUsername + ":" + CameraPassword + "@" + CameraIp + ":554" + (Camera.SelectedType.Equals("IDIS") ? "/trackID=1" : "/cam/realmonitor?channel=1&subtype=1");
+            string uriString = "rtsp://" + CameraUsername + ":" + CameraPassword + "@" + CameraIp + ":" + (string.IsNullOrEmpty(CameraPort) ? "554" : CameraPort) + (Camera.SelectedType.Equals("IDIS") ? "/trackID=1" : "/cam/realmonitor?channel=1&subtype=1");
 
             cameraLive.Open(uriString, VideoCaptureAPIs.ANY);
             while (true)
@@ -958,7 +962,7 @@ namespace Utility.ViewModels
                     {
                         cameraLive.Release();
 
-                        uriString = "rtsp://" + CameraUsername + ":" + CameraPassword + "@" + CameraIp + ":554" + (Camera.SelectedType.Equals("IDIS") ? "/trackID=1" : "/cam/realmonitor?channel=1&subtype=1");
+                        uriString = "rtsp://" + CameraUsername + ":" + CameraPassword + "@" + CameraIp + ":" + (string.IsNullOrEmpty(CameraPort) ? "554" : CameraPort) + (Camera.SelectedType.Equals("IDIS") ? "/trackID=1" : "/cam/realmonitor?channel=1&subtype=1");
 
                         cameraLive.Open(uriString, VideoCaptureAPIs.ANY);
                         resetCamera = false;
@@ -970,12 +974,15 @@ namespace Utility.ViewModels
 
                         if (!imageFrame.Empty())
                         {
-                            var frame = imageFrame.Clone();
+                            using var frame = imageFrame.Clone();
                             Cv2.Resize(frame, frame, new Size(640, 360));
 
                             CameraImage = new Bitmap(frame.ToMemoryStream());
                         }
                     }
+                }
+                catch
+                {
                 }
                 finally
                 {

@@ -80,7 +80,16 @@ namespace Rallelor.TollExpert.Library.Classes.BDaq48
                                 args.Description = deviceDescription.ToString();
                                 args.Device = device;
 
-                                bContinue = enumDevice(args);
+                                try
+                                {
+                                    bContinue = enumDevice(args);
+                                }
+                                catch
+                                {
+                                    // free up before the caller's exception goes on
+                                    device.Close();
+                                    throw;
+                                }
                             }
 
                             // free up
