@@ -67,7 +67,7 @@ namespace Utility.Tests
             var utility = new MainWindowViewModel();
             utility.Db.Selected = database;
             utility.Click_Save();
-            Assert.Equal(connectionString, utility.Db.ConncetionString);
+            Assert.Equal(connectionString, utility.Db.ConnectionString);
         }
 
         [AvaloniaFact]

@@ -63,7 +63,7 @@ namespace Utility.ViewModels
             disConnect = DisConnect;
             isCameraInitialized = NETClient.Init(disConnect, IntPtr.Zero, null);
 
-            IOStatus = new IOCard() { Barrier = Brushes.Red, Traffic = Brushes.Red, Violation = Brushes.Red, OHLS = Brushes.Red, IR = Brushes.Red, Entry = Brushes.Red, Exit = Brushes.Red, Alxe1 = Brushes.Red, Alxe2 = Brushes.Red, Dw1 = Brushes.Red, Dw2 = Brushes.Red, H1 = Brushes.Red, H2 = Brushes.Red, H3 = Brushes.Red, H4 = Brushes.Red, IOAutomaticMode = null };
+            IOStatus = new IOCard() { Barrier = Brushes.Red, Traffic = Brushes.Red, Violation = Brushes.Red, OHLS = Brushes.Red, IR = Brushes.Red, Entry = Brushes.Red, Exit = Brushes.Red, Axle1 = Brushes.Red, Axle2 = Brushes.Red, Dw1 = Brushes.Red, Dw2 = Brushes.Red, H1 = Brushes.Red, H2 = Brushes.Red, H3 = Brushes.Red, H4 = Brushes.Red, IOAutomaticMode = null };
             Ufd = new ComPort();
             Printer = new ComPort();
             IoCard = new ComPort();
@@ -427,7 +427,7 @@ namespace Utility.ViewModels
         public void IOCardAutomaticInput()
         {
             bool[] result = new bool[1];
-            int errorCoed = 0;
+            int errorCode = 0;
             while (true)
             {
                 try
@@ -439,8 +439,8 @@ namespace Utility.ViewModels
                         IOStatus.Entry = (sr.GetPresenceLoopStatus().Equals(1) ? Brushes.Green : Brushes.Red);
                         IOStatus.Exit = (sr.GetExistLoop().Equals(1) ? Brushes.Green : Brushes.Red);
 
-                        IOStatus.Alxe1 = (sr.GetAxleSensor1Status().Equals(1) ? Brushes.Green : Brushes.Red);
-                        IOStatus.Alxe2 = (sr.GetAxleSensor2Status().Equals(1) ? Brushes.Green : Brushes.Red);
+                        IOStatus.Axle1 = (sr.GetAxleSensor1Status().Equals(1) ? Brushes.Green : Brushes.Red);
+                        IOStatus.Axle2 = (sr.GetAxleSensor2Status().Equals(1) ? Brushes.Green : Brushes.Red);
 
                         IOStatus.Dw1 = (sr.GetDWD1Status().Equals(1) ? Brushes.Green : Brushes.Red);
                         IOStatus.Dw2 = (sr.GetDWD2Status().Equals(1) ? Brushes.Green : Brushes.Red);
@@ -454,9 +454,9 @@ namespace Utility.ViewModels
                         Dio.Perameter perameter = Dio.ReadAll();
 
                         result = perameter.result as bool[];
-                        errorCoed = perameter.errorCode;
+                        errorCode = perameter.errorCode;
 
-                        if (errorCoed == 1)
+                        if (errorCode == 1)
                         {
                             // IR saftery barrier sensor
                             if (result[15])
@@ -481,21 +481,21 @@ namespace Utility.ViewModels
                             // Axlesensor1
                             if (result[13])
                             {
-                                IOStatus.Alxe1 = Brushes.Red;
+                                IOStatus.Axle1 = Brushes.Red;
                             }
                             else
                             {
-                                IOStatus.Alxe1 = Brushes.Green;
+                                IOStatus.Axle1 = Brushes.Green;
                             }
 
                             // Axlesensor2
                             if (result[12])
                             {
-                                IOStatus.Alxe2 = Brushes.Red;
+                                IOStatus.Axle2 = Brushes.Red;
                             }
                             else
                             {
-                                IOStatus.Alxe2 = Brushes.Green;
+                                IOStatus.Axle2 = Brushes.Green;
                             }
 
                             // heightsnr1
@@ -886,8 +886,8 @@ namespace Utility.ViewModels
                 r.Y = 0;
                 r.X = 0;
 
-                using System.Drawing.Font BFont = new System.Drawing.Font("Times New Roman", 12, System.Drawing.FontStyle.Bold);
-                using System.Drawing.Font bFont = new System.Drawing.Font("Times New Roman", 10);
+                using System.Drawing.Font boldFont = new System.Drawing.Font("Times New Roman", 12, System.Drawing.FontStyle.Bold);
+                using System.Drawing.Font textFont = new System.Drawing.Font("Times New Roman", 10);
                 int Y = 0;
 
                 if (Printer.Barcode.Equals(true))
@@ -899,18 +899,18 @@ namespace Utility.ViewModels
                     using System.Drawing.Font font = new System.Drawing.Font("CCode39", 11);
                     System.Drawing.PointF drawPoint = new System.Drawing.PointF(0, Y - 10);
                     using System.Drawing.SolidBrush blackBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
-                    using System.Drawing.SolidBrush greyThickness = new System.Drawing.SolidBrush(System.Drawing.Color.White);
-                    args.Graphics.FillRectangle(greyThickness, 0, Y, 1000, 1000);
+                    using System.Drawing.SolidBrush whiteBrush = new System.Drawing.SolidBrush(System.Drawing.Color.White);
+                    args.Graphics.FillRectangle(whiteBrush, 0, Y, 1000, 1000);
                     args.Graphics.DrawString("*" + BTEXT + "*", font, blackBrush, drawPoint);
                     Y += 20;
-                    args.Graphics.DrawString("*" + BTEXT.Insert(4, "-").Insert(9, "-").Insert(14, "-").ToString() + "*", bFont, System.Drawing.Brushes.Black, r.X + 50, Y, System.Drawing.StringFormat.GenericTypographic);
+                    args.Graphics.DrawString("*" + BTEXT.Insert(4, "-").Insert(9, "-").Insert(14, "-").ToString() + "*", textFont, System.Drawing.Brushes.Black, r.X + 50, Y, System.Drawing.StringFormat.GenericTypographic);
                 }
 
                 Y += 20;
-                args.Graphics.DrawString("---------------------------", BFont, System.Drawing.Brushes.Black, r.X, Y, System.Drawing.StringFormat.GenericTypographic);
+                args.Graphics.DrawString("---------------------------", boldFont, System.Drawing.Brushes.Black, r.X, Y, System.Drawing.StringFormat.GenericTypographic);
                 Y += 20;
 
-                args.Graphics.DrawString(Printer.Text, bFont, System.Drawing.Brushes.Black, r.X + 50, Y, System.Drawing.StringFormat.GenericTypographic);
+                args.Graphics.DrawString(Printer.Text, textFont, System.Drawing.Brushes.Black, r.X + 50, Y, System.Drawing.StringFormat.GenericTypographic);
             }
             catch
             {
@@ -1057,20 +1057,20 @@ namespace Utility.ViewModels
                 set => this.RaiseAndSetIfChanged(ref _Exit, value);
             }
 
-            private IBrush _Alxe1;
+            private IBrush _Axle1;
 
-            public IBrush Alxe1
+            public IBrush Axle1
             {
-                get => _Alxe1;
-                set => this.RaiseAndSetIfChanged(ref _Alxe1, value);
+                get => _Axle1;
+                set => this.RaiseAndSetIfChanged(ref _Axle1, value);
             }
 
-            private IBrush _Alxe2;
+            private IBrush _Axle2;
 
-            public IBrush Alxe2
+            public IBrush Axle2
             {
-                get => _Alxe2;
-                set => this.RaiseAndSetIfChanged(ref _Alxe2, value);
+                get => _Axle2;
+                set => this.RaiseAndSetIfChanged(ref _Axle2, value);
             }
 
             private IBrush _Dw1;
@@ -1167,9 +1167,9 @@ namespace Utility.ViewModels
 
             public int Integer { get => _Integer; set => this.RaiseAndSetIfChanged(ref _Integer, value); }
 
-            private bool _Boolen;
+            private bool _Boolean;
 
-            public bool Boolean { get => _Boolen; set => this.RaiseAndSetIfChanged(ref _Boolen, value); }
+            public bool Boolean { get => _Boolean; set => this.RaiseAndSetIfChanged(ref _Boolean, value); }
 
             private DateTime _Datetime;
 
@@ -1183,9 +1183,9 @@ namespace Utility.ViewModels
 
             public string Selected { get => _Selected; set => this.RaiseAndSetIfChanged(ref _Selected, value); }
             public List<string> DbList { get; set; } = new List<string>();
-            private string _ConncetionString;
+            private string _ConnectionString;
 
-            public string ConncetionString { get => _ConncetionString; set => this.RaiseAndSetIfChanged(ref _ConncetionString, value); }
+            public string ConnectionString { get => _ConnectionString; set => this.RaiseAndSetIfChanged(ref _ConnectionString, value); }
         }
 
         #region Collect sdk settings
@@ -1275,14 +1275,14 @@ namespace Utility.ViewModels
         public void Click_Save()
         {
 
-            Db.ConncetionString = Db.Selected switch
+            Db.ConnectionString = Db.Selected switch
             {
                 "Sql Server" => null,
                 "Mysql" => "Server=localhost; Port=3306; Database =nhybernatedb; Uid = root; Pwd =<password>;",
                 "Oracle" => null,
-                _ => Db.ConncetionString,
+                _ => Db.ConnectionString,
             };
-            Db.ConncetionString = Db.ConncetionString ?? "SERVER=localhost;DATABASE=nhybernatedb;UID=root;PASSWORD=<password>;";
+            Db.ConnectionString = Db.ConnectionString ?? "SERVER=localhost;DATABASE=nhybernatedb;UID=root;PASSWORD=<password>;";
         }
     }
 }
