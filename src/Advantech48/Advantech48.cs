@@ -55,7 +55,7 @@ namespace ESCPOSControllDriver.Advantech48
 
         #endregion
 
-        #region consturctor
+        #region constructor
 
         public Advantech48()
         { }
@@ -65,7 +65,7 @@ namespace ESCPOSControllDriver.Advantech48
 
         public override void StartInitialize()
         {
-            int iTimeConut = 0;
+            int deviceIndex = 0;
             m_deviceNumList = new int[256];
 
             m_description = new char[50];
@@ -80,9 +80,9 @@ namespace ESCPOSControllDriver.Advantech48
 
             if (m_deviceParameter.configureIsClick)
             {
-                for (iTimeConut = 0; iTimeConut < m_deviceCount; ++iTimeConut)
+                for (deviceIndex = 0; deviceIndex < m_deviceCount; ++deviceIndex)
                 {
-                    if (m_deviceNumList[iTimeConut] == m_deviceParameter.deviceNumber) break;
+                    if (m_deviceNumList[deviceIndex] == m_deviceParameter.deviceNumber) break;
                 }
             }
             else
@@ -96,8 +96,8 @@ namespace ESCPOSControllDriver.Advantech48
             {
                 m_deviceParameter.deviceNumber = m_IOCardDeviceID;
 
-                BDaqDevice deviceHanle;
-                ret = BDaqDevice.Open(m_deviceParameter.deviceNumber, AccessMode.ModeWriteWithReset, out deviceHanle);
+                BDaqDevice deviceHandle;
+                ret = BDaqDevice.Open(m_deviceParameter.deviceNumber, AccessMode.ModeWriteWithReset, out deviceHandle);
 
                 if (ret == ErrorCode.Success)
                 {
@@ -108,7 +108,7 @@ namespace ESCPOSControllDriver.Advantech48
                         m_deviceParameter.deviceHandle.Close();
                     }
 
-                    m_deviceParameter.deviceHandle = deviceHanle;
+                    m_deviceParameter.deviceHandle = deviceHandle;
 
                     OKFirstPress = true;
                 }
@@ -123,7 +123,7 @@ namespace ESCPOSControllDriver.Advantech48
                 string path = System.IO.Path.Combine(path1, "test.txt");
                 using (System.IO.StreamWriter sw = new System.IO.StreamWriter(path))
                 {
-                    sw.WriteLine(deviceHanle.DeviceNumber);
+                    sw.WriteLine(deviceHandle.DeviceNumber);
                 }
             }
 
@@ -140,7 +140,6 @@ namespace ESCPOSControllDriver.Advantech48
 
                 int len = mydevice.Property.GetLength(PropertyId.CFG_Description);
                 len = len / 2;
-                char[] tmper = new char[len];
                 m_description = new char[Math.Max(len, 1)];
                 ret = mydevice.Property.Get(PropertyId.CFG_Description, len, m_description);
                 BioFailed(ret);
@@ -171,8 +170,8 @@ namespace ESCPOSControllDriver.Advantech48
         private void CreateDeviceList()
         {
 
-            BDaqDevice deviceHanldle = null;
-            BDaqDio deviceMio = null;
+            BDaqDevice deviceHandle = null;
+            BDaqDio deviceDio = null;
             int linkageNum = 0;
             int deviceNumber = 0;
             int deviceDescriptionLen;
@@ -189,22 +188,22 @@ namespace ESCPOSControllDriver.Advantech48
                     {
                         bool bDAoutput = false;
                         //open device first//
-                        if (deviceHanldle != null)
+                        if (deviceHandle != null)
                         {
-                            deviceHanldle.Close();
-                            deviceHanldle = null;
+                            deviceHandle.Close();
+                            deviceHandle = null;
                         }
 
-                        if (BDaqDevice.Open(deviceNumber, AccessMode.ModeRead, out deviceHanldle)
+                        if (BDaqDevice.Open(deviceNumber, AccessMode.ModeRead, out deviceHandle)
                             == ErrorCode.Success
-                                && deviceHanldle.GetModule(0, out deviceMio) == ErrorCode.Success)
+                                && deviceHandle.GetModule(0, out deviceDio) == ErrorCode.Success)
                         {
                             int portCount;
-                            ret = deviceMio.Property.Get(PropertyId.CFG_FeaturePortsCount, out portCount);
+                            ret = deviceDio.Property.Get(PropertyId.CFG_FeaturePortsCount, out portCount);
                             if (!BioFailed(ret))
                             {
                                 byte[] portType = new byte[portCount];
-                                ret = deviceMio.Property.Get(PropertyId.CFG_FeaturePortsType, portCount, portType);
+                                ret = deviceDio.Property.Get(PropertyId.CFG_FeaturePortsType, portCount, portType);
                                 if (!BioFailed(ret))
                                 {
                                     for (int i = 0; i < portCount; ++i)
@@ -235,10 +234,10 @@ namespace ESCPOSControllDriver.Advantech48
             }
             finally
             {
-                if (deviceHanldle != null)
-                    deviceHanldle.Close();
-                deviceHanldle = null;
-                deviceMio = null;
+                if (deviceHandle != null)
+                    deviceHandle.Close();
+                deviceHandle = null;
+                deviceDio = null;
                 deviceDescription = null;
             }
         }
