@@ -5,13 +5,13 @@ namespace LaneDeviceIOCardController
     public class DeviceIRBarrierSafety
     {
         private int PortIRSafetyAddress;
-        private int BitIRafetyAddress;
+        private int BitIRSafetyAddress;
         LaneDeviceController Ldc;
         public DeviceIRBarrierSafety(LaneDeviceController LDC, int PortIRSafetyAdd, int BitIRSafetyAdd)
         {
             Ldc = LDC;
             PortIRSafetyAddress = PortIRSafetyAdd;
-            BitIRafetyAddress = BitIRSafetyAdd;
+            BitIRSafetyAddress = BitIRSafetyAdd;
         }
 
         //Added on 03 Jan 2013

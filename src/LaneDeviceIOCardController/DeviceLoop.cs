@@ -115,8 +115,7 @@ namespace LaneDeviceIOCardController
         {
             try
             {
-                int value = ldc.ReadCoil(1, 0);
-                return value;
+                return ldc.ReadCoil(1, 0);
             }
             catch (Exception e)
             {
@@ -128,8 +127,7 @@ namespace LaneDeviceIOCardController
         {
             try
             {
-                int value = ldc.ReadCoil(1, 1);
-                return value;
+                return ldc.ReadCoil(1, 1);
             }
             catch (Exception e)
             {
@@ -140,8 +138,7 @@ namespace LaneDeviceIOCardController
         {
             try
             {
-                int value = ldc.ReadCoil(1, 2);
-                return value;
+                return ldc.ReadCoil(1, 2);
             }
             catch (Exception e)
             {

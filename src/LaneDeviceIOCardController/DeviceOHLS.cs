@@ -5,20 +5,20 @@ namespace LaneDeviceIOCardController
     class DeviceOHLS
     {
 
-        private int PortoHLSAdd;
-        private int BitoHLSAdd;
-        private int PortStatusoHLSAdd;
-        private int BitStatusoHLSAdd;
+        private int PortOHLSAddress;
+        private int BitOHLSAddress;
+        private int PortStatusOHLSAddress;
+        private int BitStatusOHLSAddress;
         LaneDeviceController Ldc;
 
 
         public DeviceOHLS(LaneDeviceController LDC, int PortOHLSAdd, int BitOHLSAdd, int StatusPortOHLSAdd, int StatusBitOHLSAdd)
         {
             Ldc = LDC;
-            PortoHLSAdd = PortOHLSAdd;
-            BitoHLSAdd = BitOHLSAdd;
-            PortStatusoHLSAdd = StatusPortOHLSAdd;
-            BitStatusoHLSAdd = StatusBitOHLSAdd;
+            PortOHLSAddress = PortOHLSAdd;
+            BitOHLSAddress = BitOHLSAdd;
+            PortStatusOHLSAddress = StatusPortOHLSAdd;
+            BitStatusOHLSAddress = StatusBitOHLSAdd;
         }
 
         public void LaneDeviceOHLSOn()
@@ -26,7 +26,7 @@ namespace LaneDeviceIOCardController
 
             try
             {
-                Ldc.WriteCoil(PortoHLSAdd, BitoHLSAdd, 1);
+                Ldc.WriteCoil(PortOHLSAddress, BitOHLSAddress, 1);
             }
             catch (Exception e)
             {
@@ -39,7 +39,7 @@ namespace LaneDeviceIOCardController
 
             try
             {
-                Ldc.WriteCoil(PortoHLSAdd, BitoHLSAdd, 0);
+                Ldc.WriteCoil(PortOHLSAddress, BitOHLSAddress, 0);
             }
             catch (Exception e)
             {
@@ -51,7 +51,7 @@ namespace LaneDeviceIOCardController
         {
             try
             {
-                return Ldc.ReadCoil(PortStatusoHLSAdd, BitStatusoHLSAdd);
+                return Ldc.ReadCoil(PortStatusOHLSAddress, BitStatusOHLSAddress);
 
             }
             catch (Exception e)

@@ -5,21 +5,19 @@ namespace LaneDeviceIOCardController
     public class DeviceTLCDoor
     {
         int TLCPortDoorAdd;
-        int TLCBitDoorAdds;
+        int TLCBitDoorAdd;
         LaneDeviceController ldc;
         public DeviceTLCDoor(LaneDeviceController LDC,int PortDoorTLCAdd, int BitDoorTLCAdd)
         {
             ldc = LDC;
             TLCPortDoorAdd = PortDoorTLCAdd;
-            TLCBitDoorAdds = BitDoorTLCAdd;
+            TLCBitDoorAdd = BitDoorTLCAdd;
         }
         public int GetStatus()
         {
             try
             {
-                int status;
-                status = ldc.ReadCoil(TLCPortDoorAdd, TLCBitDoorAdds);
-                return status;
+                return ldc.ReadCoil(TLCPortDoorAdd, TLCBitDoorAdd);
             }
             catch (Exception ex)
             {

@@ -44,9 +44,7 @@ namespace LaneDeviceIOCardController
         {
             try
             {
-                int status;
-                status = Ldc.ReadCoil(StatusPortTrafficSignalLightAdd, StatusBitTrafficSignalLightAdd);
-                return status;
+                return Ldc.ReadCoil(StatusPortTrafficSignalLightAdd, StatusBitTrafficSignalLightAdd);
             }
             catch (Exception ex)
             {

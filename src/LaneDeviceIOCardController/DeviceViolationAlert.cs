@@ -45,9 +45,7 @@ namespace LaneDeviceIOCardController
         {
             try
             {
-                int status;
-                status = lDc.ReadCoil(AlertPortStatusAdd, AlertBitStatusViolationAdd);
-                return status;
+                return lDc.ReadCoil(AlertPortStatusAdd, AlertBitStatusViolationAdd);
             }
             catch (Exception ex)
             {

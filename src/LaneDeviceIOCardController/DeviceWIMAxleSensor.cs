@@ -17,9 +17,7 @@ namespace LaneDeviceIOCardController
         {
             try
             {
-                int status;
-                status = lDc.ReadCoil(PortAxleSensorAdd, BitAxleSensorAdd);
-                return status;
+                return lDc.ReadCoil(PortAxleSensorAdd, BitAxleSensorAdd);
             }
             catch (Exception ex)
             {
