@@ -608,7 +608,7 @@ namespace Utility.ViewModels
 
                 try
                 {
-                    Code = ObsaRex.TollExpert.SmartCardReader.acr122.CT_init((Byte)0, ref status);
+                    Code = ObsaRex.TollExpert.SmartCardReader.acr122.CT_init(0, ref status);
                     Console.WriteLine("returned Code: " + Code.ToString());
                 }
                 catch (Exception ex)
@@ -903,7 +903,7 @@ namespace Utility.ViewModels
                     args.Graphics.FillRectangle(whiteBrush, 0, Y, 1000, 1000);
                     args.Graphics.DrawString("*" + BTEXT + "*", font, blackBrush, drawPoint);
                     Y += 20;
-                    args.Graphics.DrawString("*" + BTEXT.Insert(4, "-").Insert(9, "-").Insert(14, "-").ToString() + "*", textFont, System.Drawing.Brushes.Black, r.X + 50, Y, System.Drawing.StringFormat.GenericTypographic);
+                    args.Graphics.DrawString("*" + BTEXT.Insert(4, "-").Insert(9, "-").Insert(14, "-") + "*", textFont, System.Drawing.Brushes.Black, r.X + 50, Y, System.Drawing.StringFormat.GenericTypographic);
                 }
 
                 Y += 20;
@@ -1218,7 +1218,7 @@ namespace Utility.ViewModels
         {
             string getAppPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
             Regex driveRegex = new Regex(@"(?<!fil)[A-Za-z]:\\+[\S\s]*?(?=\\+)");
-            return (Path.Combine(driveRegex.Match(getAppPath).Value, fileName)).ToString();   // New absolute path where current file exists example D:\xxxx
+            return Path.Combine(driveRegex.Match(getAppPath).Value, fileName);   // New absolute path where current file exists example D:\xxxx
         }
         #endregion
 
