@@ -1221,11 +1221,11 @@ namespace LaneDeviceIOCardController
     {
         public static string DriveName = Utility.Assets.Configuration.DriveName;
         public static string WriteLog = Utility.Assets.Configuration.WriteLog;
-        public static void WriteLogInFile(string serviceNane, int serviceStatus)
+        public static void WriteLogInFile(string serviceName, int serviceStatus)
         {
 
         }
-        public static void WriteLogInFile(string serviceNane, int serviceStatus, int count)
+        public static void WriteLogInFile(string serviceName, int serviceStatus, int count)
         {
 
             if (WriteLog.Equals("1"))
@@ -1251,7 +1251,7 @@ namespace LaneDeviceIOCardController
                             sw.Write("---------------------------------------------------------------------------------------------------------");
                             sw.Write(System.Environment.NewLine);
                             sw.Write("--" + DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss.ffffff tt"));
-                            sw.Write("   |   " + serviceNane);
+                            sw.Write("   |   " + serviceName);
                             sw.Write("   |   " + (serviceStatus.Equals(1) ? "Active" : "Deactive"));
                             if (count != 0)
                             {

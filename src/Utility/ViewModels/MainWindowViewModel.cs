@@ -1222,7 +1222,7 @@ namespace Utility.ViewModels
         }
         #endregion
 
-        #region Callbackfuctions
+        #region Callback functions
 
         private void RealDataCallBack(IntPtr lRealHandle, uint dwDataType, IntPtr pBuffer, uint dwBufSize, int param, IntPtr dwUser)
         {
@@ -1255,7 +1255,7 @@ namespace Utility.ViewModels
             }
         }
 
-        private static async Task WriteToStreamFirstVariantSimplified(byte[] data)
+        private static async Task WriteToStream(byte[] data)
         {
             using (MemoryStream m = new MemoryStream())
             {
